@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace GraphTheory
+{
+    public partial class ImagePreview : Form
+    {
+        public ImagePreview()
+        {
+            InitializeComponent();
+        }
+    }
+}
