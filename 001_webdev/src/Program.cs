@@ -14,7 +14,7 @@ namespace GraphTheory
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            settings = new Settings();
+            settings = new SettingsForm();
             about = new About();
             settings.Close();
             about.Close();

@@ -294,6 +294,36 @@ namespace GraphTheory
 				trace.Remove(i);
 			}
 		}
+		public string Euler(int s)
+		{
+			int[] balance = new int[Nodes.Count];
+			foreach (Edge e in Edges) { balance[e.A]++; balance[e.B] += oriented ? -1 : 1; }
+			int odd = 0;
+			foreach (int b in balance) odd += oriented ? Math.Abs(b) : b % 2;
+			if (Edges.Count == 0) return "Graf nemá žiadne hrany.";
+			if (odd > 2) return "Graf má priveľa vrcholov nepárneho stupňa (" + odd + "), eulerovský ťah neexistuje.";
+			if (odd == 2 && (oriented ? balance[s] != 1 : balance[s] % 2 == 0)) return "Eulerovský ťah musí začínať vo vrchole nepárneho stupňa.";
+			bool[] used = new bool[Edges.Count];
+			List<int> pts = new List<int>(), edg = new List<int>();
+			Stack<int> stack = new Stack<int>(), via = new Stack<int>();
+			stack.Push(s);
+			via.Push(-1);
+			while (stack.Count > 0)
+			{
+				int v = stack.Peek(), next = -1;
+				for (int i = 0; i < Edges.Count && next == -1; i++)
+					if (!used[i] && (Edges[i].A == v || (!oriented && Edges[i].B == v))) next = i;
+				if (next == -1) { pts.Add(stack.Pop()); edg.Add(via.Pop()); continue; }
+				used[next] = true;
+				stack.Push(Edges[next].A == v ? Edges[next].B : Edges[next].A);
+				via.Push(next);
+			}
+			if (edg.Count != Edges.Count + 1) return "Hrany grafu ležia vo viacerých komponentoch, eulerovský ťah neexistuje.";
+			routepts = MainForm.Reverse(pts);
+			routeedg = MainForm.Reverse(edg);
+			routeedg.RemoveAt(0);
+			return null;
+		}
 		public void NotifyTimeout()
 		{
 			if (prolong >= 20)

@@ -43,6 +43,59 @@ namespace GraphTheory
             ClearAnimation();
         }
 
+        void FindEulerianPath(int start)
+        {
+            World w = Program.SharedWorld;
+            ClearAnimation();
+            string why = w.Euler(start);
+            if (why != null)
+            {
+                MessageBox.Show(why, "Eulerovský ťah");
+                return;
+            }
+            animation.Start();
+            Animation anim = new Animation(null, w.routepts);
+            anim.Text = "Eulerovský ťah";
+            anim.ShowDialog();
+            ClearAnimation();
+        }
+
+        void FindHamiltonianPath(int start)
+        {
+            World w = Program.SharedWorld;
+            ClearAnimation();
+            w.iter = 0;
+            w.end = false;
+            w.starttime = DateTime.Now;
+            w.prolong = 10;
+            w.Hamilton(start, new List<int> { start });
+            if (!w.end || w.routepts.Count == 0)
+            {
+                MessageBox.Show("Hamiltonovská kružnica z vrcholu " + w.Nodes[start].Name + " neexistuje.", "Hamiltonovská kružnica");
+                return;
+            }
+            w.routeedg = w.PointsToEdges(w.routepts);
+            animation.Start();
+            Animation anim = new Animation(null, w.routepts);
+            anim.Text = "Hamiltonovská kružnica";
+            anim.ShowDialog();
+            ClearAnimation();
+        }
+
+        void SetWeightNow(object sender, EventArgs e)
+        {
+            NoWeight.Checked = sender == NoWeight;
+            LengthWeight.Checked = sender == LengthWeight;
+            WidthWeight.Checked = sender == WidthWeight;
+            Program.SharedWorld.quantum = LengthWeight.Checked ? 1 : WidthWeight.Checked ? 2 : 0;
+            Status.Text = "Ohodnotenie hrán: " + ((ToolStripMenuItem)sender).Text.Replace("&", "");
+        }
+
+        void SpanningTreeNow(object sender, EventArgs e)
+        {
+            SpanningTree();
+        }
+
         List<int> getPath(int[][] p, int i, int j, List<int> l)
         {
             if (i == j)
