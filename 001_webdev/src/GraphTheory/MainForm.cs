@@ -899,7 +899,7 @@ namespace GraphTheory
 
         private void SetBackupTitle()
         {
-            int num = ((this.Backup.Count - 1) - this.backupindex) - 1;
+            int num = (this.Backup.Count - 1) - this.backupindex;
             int backupindex = this.backupindex;
             this.BackButton.ToolTipText = "Späť (" + num + "x) [Ctrl+Z]";
             this.ForwardButton.ToolTipText = "Dopredu (" + backupindex + "x) [Ctrl+Y]";

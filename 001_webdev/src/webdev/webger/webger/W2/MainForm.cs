@@ -88,7 +88,6 @@ namespace GraphTheory
             LengthWeight.Checked = sender == LengthWeight;
             WidthWeight.Checked = sender == WidthWeight;
             Program.SharedWorld.quantum = LengthWeight.Checked ? 1 : WidthWeight.Checked ? 2 : 0;
-            Status.Text = "Ohodnotenie hrán: " + ((ToolStripMenuItem)sender).Text.Replace("&", "");
         }
 
         void SpanningTreeNow(object sender, EventArgs e)
