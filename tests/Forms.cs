@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 using GraphTheory;
 using Xunit;
 
@@ -22,6 +23,28 @@ namespace Tests
                 if (m.Name == method && m.GetParameters().Length == args.Length)
                     return m.Invoke(form, args);
             throw new MissingMethodException(method);
+        }
+
+        // Runs an action that shows a message box, closes the box and returns its caption.
+        public static string Dismiss(Action action)
+        {
+            string caption = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (!(f is MainForm))
+                    {
+                        caption = f.Text;
+                        timer.Stop();
+                        f.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return caption;
         }
 
         public static T Get<T>(object form, string field)

@@ -869,7 +869,7 @@ namespace GraphTheory
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SaveSettingsNow);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SaveSettingsNow);
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.LoadDroppedFile);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.SetDragEffect);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CatchKeyDown);

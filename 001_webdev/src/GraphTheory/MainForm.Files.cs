@@ -129,7 +129,7 @@ namespace GraphTheory
             s.Save();
         }
 
-        private void SaveSettingsNow(object sender, FormClosedEventArgs e)
+        private void SaveSettingsNow(object sender, FormClosingEventArgs e)
         {
             SaveSettings();
         }
