@@ -35,10 +35,10 @@ namespace GraphTheory
             return n.Size * (float)pointscale;
         }
 
-        private bool InRoute(System.Collections.Generic.List<int> route, int i)
+        private bool InRoute(System.Collections.Generic.List<int> route, int i, int count)
         {
             int k = route.IndexOf(i);
-            return k != -1 && k < anim;
+            return k != -1 && k < count;
         }
 
         private void DrawGraph(Graphics g, Rectangle area)
@@ -59,7 +59,7 @@ namespace GraphTheory
             {
                 Edge e = w.Edges[i];
                 PointF a = ToScreen(w.Nodes[e.A]), b = ToScreen(w.Nodes[e.B]);
-                Brush brush = (i == selectedEdge || InRoute(w.routeedg, i)) ? highlightBrush : edgeBrush;
+                Brush brush = (i == selectedEdge || InRoute(w.routeedg, i, anim - 1)) ? highlightBrush : edgeBrush;
                 g.DrawLine(new Pen(brush, i == hoveredEdge ? e.Links + 2 : e.Links), a, b);
                 if (w.oriented)
                     g.FillPolygon(brush, World.CreateArrow(a, b, e.Links));
@@ -71,7 +71,7 @@ namespace GraphTheory
                 Node n = w.Nodes[i];
                 PointF p = ToScreen(n);
                 float r = Radius(n);
-                bool marked = i == selectedPoint1 || i == selectedPoint2 || InRoute(w.routepts, i);
+                bool marked = i == selectedPoint1 || i == selectedPoint2 || InRoute(w.routepts, i, anim);
                 g.FillEllipse(marked ? highlightBrush : new SolidBrush(n.Edges % 2 == 0 ? s.pc : s.oddpc), p.X - r, p.Y - r, r * 2, r * 2);
                 if (i == hoveredPoint)
                     g.DrawEllipse(new Pen(highlightBrush, 2), p.X - r - 3, p.Y - r - 3, r * 2 + 6, r * 2 + 6);

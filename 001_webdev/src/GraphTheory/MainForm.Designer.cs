@@ -438,6 +438,8 @@ namespace GraphTheory
             // 
             // NoWeight
             // 
+            this.NoWeight.Checked = true;
+            this.NoWeight.CheckState = System.Windows.Forms.CheckState.Checked;
             this.NoWeight.Name = "NoWeight";
             this.NoWeight.Text = "&Bez ohodnotenia";
             this.NoWeight.Click += new System.EventHandler(this.SetWeightNow);

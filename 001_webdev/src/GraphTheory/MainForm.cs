@@ -872,15 +872,15 @@ namespace GraphTheory
             this.OrientedButton.Checked = Program.SharedWorld.oriented;
             switch (Program.SharedWorld.quantum)
             {
-                case 1:
+                case 0:
                     this.SetWeightNow(this.NoWeight, null);
                     break;
 
-                case 2:
+                case 1:
                     this.SetWeightNow(this.LengthWeight, null);
                     break;
 
-                case 3:
+                case 2:
                     this.SetWeightNow(this.WidthWeight, null);
                     break;
 
