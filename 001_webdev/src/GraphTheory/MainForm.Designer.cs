@@ -338,7 +338,7 @@ namespace GraphTheory
             // ScoreItem
             // 
             this.ScoreItem.Name = "ScoreItem";
-            this.ScoreItem.Text = "Zo &skóre (Havlova veta)...";
+            this.ScoreItem.Text = "Zo &skóre (Havlova metóda)...";
             this.ScoreItem.Click += new System.EventHandler(this.GenerateFromScoreNow);
             // 
             // GenerateMenu

@@ -184,6 +184,8 @@ namespace GraphTheory
                 {
                     this.ResetSelection();
                     this.Rescale(((float) input.Value) / 100f);
+                    this.View.Invalidate();
+                    this.SetLog();
                     this.MakeBackup();
                 }
             }
@@ -317,6 +319,10 @@ namespace GraphTheory
                         return;
                     }
                     string data = this.InputData(lineInput.Data);
+                    if (data.Length == 0)
+                    {
+                        return;
+                    }
                     while ((data.Length > 0) && (data[data.Length - 1] == '\n'))
                     {
                         data = data.Substring(0, data.Length - 1);
@@ -429,6 +435,8 @@ namespace GraphTheory
             this.SetTitle("Graf z matice susednosti");
             this.Status.Text = "Graf bol vygenerovaný.";
             this.ResizeItem((float) Settings.Default.dew, false);
+            this.View.Invalidate();
+            this.SetLog();
         }
 
         private void GenerateFromScoreNow(object sender, EventArgs e)
