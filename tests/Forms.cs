@@ -33,7 +33,7 @@ namespace Tests
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (!(f is MainForm))
+                    if (f.Modal)
                     {
                         caption = f.Text;
                         timer.Stop();

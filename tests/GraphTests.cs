@@ -38,7 +38,9 @@ namespace Tests
             using (MainForm form = Forms.Start(Known()))
             {
                 Forms.Call(form, "PrintStatsNow", form, EventArgs.Empty);
-                string s = Forms.Get<TextBox>(Forms.Get<StringData>(form, "textDialog"), "DataBox").Text;
+                StringData dialog = Forms.Get<StringData>(form, "textDialog");
+                string s = Forms.Get<TextBox>(dialog, "DataBox").Text;
+                dialog.Close();
                 Assert.Contains("Počet vrcholov:\t\t4", s);
                 Assert.Contains("Suma veľkostí vrcholov:\t20", s);
                 Assert.Contains("Počet hrán:\t\t4", s);
