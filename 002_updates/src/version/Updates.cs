@@ -46,8 +46,8 @@ namespace AlveVio
             if (url != null && url.Length >= 13 && url.Substring(0, 7) == "http://" && url.Contains("."))
             {
                 int last = url.LastIndexOf("/");
-                string file = url.Substring(last);
-                string repo = url.Substring(0, last);
+                string file = url.Substring(last + 1);
+                string repo = url.Substring(0, last + 1);
                 if (file.Contains(".") && file.Length >= 3)
                 {
                     WebClient client = new WebClient();
@@ -78,6 +78,7 @@ namespace AlveVio
             try { data = client.OpenRead(RepositoryUrl + RepositoryFile); } catch { status = UpdateStatus.NoNetwork; return; }
             StreamReader reader = new StreamReader(data, System.Text.Encoding.Unicode);
             string s = reader.ReadToEnd();
+            reader.Close();
             if (s == null || s == "") { status = UpdateStatus.RepositoryMissing; return; }
             string[] lines = s.Split('\n');
             foreach (string line in lines)
@@ -169,7 +170,7 @@ namespace AlveVio
                 }
             }
             string s = "";
-            string update = Directory.GetCurrentDirectory() + "\\update";
+            string update = Path.Combine(Directory.GetCurrentDirectory(), "update");
             Directory.CreateDirectory(update);
             foreach (UpdateFile urec in content)
             {
@@ -177,7 +178,7 @@ namespace AlveVio
                 {
                     WebClient webget = new WebClient();
                     s += "Downloading: " + urec.filename + " " + urec.version;
-                    webget.DownloadFile(new Uri(RepositoryUrl + urec.filename), update + "\\" + urec.filename);
+                    webget.DownloadFile(new Uri(RepositoryUrl + urec.filename), Path.Combine(update, urec.filename));
                     s += " OK\r\n";
                 }
                 catch (Exception e)
