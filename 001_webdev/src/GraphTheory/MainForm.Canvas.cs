@@ -126,6 +126,7 @@ namespace GraphTheory
         {
             if (e.Button != MouseButtons.Left)
                 return;
+            SetHovered(sender, e);
             MouseClickInvalidate();
             View.Invalidate();
         }
