@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -35,7 +36,7 @@ namespace GraphTheory
             return n.Size * (float)pointscale;
         }
 
-        private bool InRoute(System.Collections.Generic.List<int> route, int i, int count)
+        private bool InRoute(List<int> route, int i, int count)
         {
             int k = route.IndexOf(i);
             return k != -1 && k < count;
