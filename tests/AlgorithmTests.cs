@@ -60,16 +60,30 @@ namespace Tests
         }
 
         [Fact]
-        public void HamiltonFindsTheCycleOfACycleGraphAndNoneInAStar()
+        public void HamiltonFindsTheCycleOfAnOpenedCycleGraphUnderLengthWeightingAndNoneInAStar()
         {
-            World cycle = Graph(new float[] { 0, 0, 10, 0, 10, 10, 0, 10 }, 0, 1, 1, 2, 2, 3, 3, 0);
-            List<int> route = Hamilton(cycle, 1);
+            List<int> route;
+            string path = FileTests.Saved(Graph(new float[] { 0, 0, 10, 0, 10, 10, 0, 10 }, 0, 1, 1, 2, 2, 3, 3, 0));
+            using (MainForm form = Forms.Start(new World()))
+            {
+                Forms.Call(form, "SetWeightNow", Forms.Get<ToolStripMenuItem>(form, "LengthWeight"), EventArgs.Empty);
+                Forms.Call(form, "LoadFile", path, false);
+                route = Hamilton(Program.SharedWorld, 1);
+            }
             Assert.Equal(5, route.Count);
             Assert.Equal(1, route[0]);
             Assert.Equal(1, route[4]);
             Assert.Equal(4, new HashSet<int>(route).Count);
             World star = Graph(new float[] { 0, 0, 10, 0, -10, 0, 0, 10 }, 0, 1, 0, 2, 0, 3);
             Assert.Empty(Hamilton(star, 0));
+        }
+
+        [Fact]
+        public void ArticulationsAndBridgesSplitAComponentAndLeaveOutAnIsolatedNode()
+        {
+            World w = Graph(new float[] { 0, 0, 20, 0, 10, 10, 10, 30, 10, 50, 50, 0, 50, 20, 80, 0 }, 0, 1, 1, 2, 2, 0, 2, 3, 3, 4, 5, 6);
+            Assert.Equal(new[] { "C", "D" }, w.GetArticulationNodes().ConvertAll(n => n.Name).ToArray());
+            Assert.Equal(new[] { "2-3", "3-4", "5-6" }, w.NeccessaryBridges().ConvertAll(e => e.Name).OrderBy(n => n).ToArray());
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Tests
             return w;
         }
 
-        static string Saved(World w)
+        internal static string Saved(World w)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gtf");
             FileParser.Save(path, w.ToStringValues());

@@ -160,6 +160,7 @@ namespace GraphTheory
 				}
 
 			}
+			foreach (Edge e in Edges) e.UpdateLength(Nodes[e.A], Nodes[e.B], MapRatio);
 			int[][] matrix = NeighborsMatrix();
 			for (int i = 0; i < Nodes.Count; i++)
 			{
@@ -170,7 +171,6 @@ namespace GraphTheory
 				}
 				Nodes[i].Edges = count;
 			}
-			foreach (Edge e in Edges) e.UpdateLength(Nodes[e.A], Nodes[e.B], MapRatio);
 			ShellSort(Edges);
 
 		}
@@ -236,7 +236,7 @@ namespace GraphTheory
 				w.RemNode(i);
 				w.UpdateWorld();
 				w.spanning();
-				if (components != w.connected) vertex.Add(i);
+				if (components < w.connected) vertex.Add(i);
 			}
 			return vertex;
 		}
