@@ -9,7 +9,7 @@ namespace Tests
 {
     public class RecognitionTests
     {
-        // Four black nodes joined by grey lines in a cycle with one diagonal, and a small black dot apart.
+        // Four black nodes, the first bigger, joined by grey lines in a cycle with one diagonal, and a small black dot apart.
         static Bitmap Picture()
         {
             Bitmap b = new Bitmap(300, 300);
@@ -23,6 +23,7 @@ namespace Tests
                 g.DrawLine(line, p[0], p[2]);
                 foreach (Point c in p)
                     g.FillEllipse(Brushes.Black, c.X - 14, c.Y - 14, 28, 28);
+                g.FillEllipse(Brushes.Black, 30, 30, 60, 60);
                 g.FillEllipse(Brushes.Black, 150, 270, 6, 6);
             }
             return b;

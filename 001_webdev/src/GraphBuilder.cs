@@ -151,8 +151,8 @@ namespace GraphTheory
 				return a;
 			if (p >= 1)
 				return b;
-			int x = (int)(a.X * p + b.X * (1 - p));
-			int y = (int)(a.Y * p + b.Y * (1 - p));
+			int x = (int)(a.X * (1 - p) + b.X * p);
+			int y = (int)(a.Y * (1 - p) + b.Y * p);
 			return new Point (x, y);
 		}
 
