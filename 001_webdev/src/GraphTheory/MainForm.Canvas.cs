@@ -209,6 +209,7 @@ namespace GraphTheory
             int a = edge.A;
             edge.A = edge.B;
             edge.B = a;
+            SetLog();
             Status.Text = "Konce hrany " + edge.Name + " boli vymenené.";
             View.Invalidate();
             MakeBackup();

@@ -201,6 +201,7 @@ namespace GraphTheory
         {
             Program.SharedWorld.MapRatio = (float) this.RatioBox.Value;
             Program.SharedWorld.UpdateWorld();
+            this.SetLog();
             this.View.Invalidate();
         }
 
