@@ -60,7 +60,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HamiltonFindsTheCycleOfAnOpenedCycleGraphUnderLengthWeightingAndNoneInAStar()
+        public void HamiltonFindsTheCycleOfAnOpenedCycleGraphUnderLengthWeightingNoneInAStarAndFollowsTheArrows()
         {
             List<int> route;
             string path = FileTests.Saved(Graph(new float[] { 0, 0, 10, 0, 10, 10, 0, 10 }, 0, 1, 1, 2, 2, 3, 3, 0));
@@ -76,6 +76,18 @@ namespace Tests
             Assert.Equal(4, new HashSet<int>(route).Count);
             World star = Graph(new float[] { 0, 0, 10, 0, -10, 0, 0, 10 }, 0, 1, 0, 2, 0, 3);
             Assert.Empty(Hamilton(star, 0));
+            Func<float, int[], List<int>> directed = (y, ends) =>
+            {
+                World d = new World { oriented = true };
+                d.Nodes.AddRange(new[] { new Node(0, 0, 5, "A"), new Node(0, y, 5, "B"), new Node(20, 0, 5, "C") });
+                for (int i = 0; i < ends.Length; i += 2)
+                    d.AddEdge(ends[i], ends[i + 1], 3, "");
+                d.UpdateWorld();
+                return Hamilton(d, 0);
+            };
+            Assert.Equal(new List<int> { 0, 1, 2, 0 }, directed(-40, new[] { 0, 2, 0, 1, 1, 2, 2, 0 }));
+            Assert.Equal(new List<int> { 0, 2, 1, 0 }, directed(-10, new[] { 0, 2, 2, 1, 1, 0 }));
+            Assert.Empty(directed(-10, new[] { 0, 1, 2, 1, 2, 0 }));
         }
 
         [Fact]

@@ -43,6 +43,8 @@ namespace Tests
             Assert.Equal(4, w.Nodes.Count);
             Assert.Equal(5, w.Edges.Count);
             Assert.Equal(new[] { 2, 2, 3, 3 }, w.Nodes.ConvertAll(n => n.Edges).OrderBy(d => d).ToArray());
+            List<Group> noSecond = new List<Group> { new Group(Color.Black, true), null, new Group(Color.Silver, true), new Group(Color.White, true), new Group(Color.Transparent, false) };
+            Assert.Equal(5, new GraphBuilder(Picture(), noSecond, 0, 1, 6, 90).GetWorld(true).Edges.Count);
         }
     }
 }

@@ -64,5 +64,22 @@ namespace Tests
                 Assert.Equal("Unknown version", Updates.GetServerVersion());
             }
         }
+
+        [Fact]
+        public void RepositoryIsAskedOverHttps()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            bool asked = false;
+            Thread accept = new Thread(() =>
+            {
+                try { server.AcceptTcpClient().Close(); asked = true; } catch (Exception) { }
+            }) { IsBackground = true };
+            accept.Start();
+            Assert.False(Updates.SetRepository("https://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/app/AppVersion.txt"));
+            accept.Join(5000);
+            server.Stop();
+            Assert.True(asked);
+        }
     }
 }

@@ -138,7 +138,7 @@ namespace GraphTheory
 				Point calc = Interpolate (One.ToPoint (), Two.ToPoint (), j / c);
 				if (m.pixels [calc.Y] [calc.X].Group == 2)
 					count++;
-				if (m.pixels [calc.Y] [calc.X].Group == 0 || (groups [1].Enabled && m.pixels [calc.Y] [calc.X].Group == 1))
+				if (m.pixels [calc.Y] [calc.X].Group == 0 || (groups [1] != null && groups [1].Enabled && m.pixels [calc.Y] [calc.X].Group == 1))
 					not++;
 				num++;
 			}

@@ -75,7 +75,7 @@ namespace Kmeans
                 for (int g = 0; g < groups.Count; g++)
                 {
                     sums[g] = new long[3];
-                    groups[g].Members = 0;
+                    if (groups[g] != null) groups[g].Members = 0;
                 }
 
                 foreach (Pixel[] row in map.pixels)
@@ -86,7 +86,7 @@ namespace Kmeans
                         double bestDist = double.MaxValue;
                         for (int g = 0; g < groups.Count; g++)
                         {
-                            if (!groups[g].Enabled)
+                            if (groups[g] == null || !groups[g].Enabled)
                                 continue;
                             Color c = groups[g].color;
                             double dr = p.Channels[0] - c.R;
@@ -110,7 +110,7 @@ namespace Kmeans
 
                 for (int g = 0; g < groups.Count; g++)
                 {
-                    int n = groups[g].Members;
+                    int n = groups[g] == null ? 0 : groups[g].Members;
                     if (n > 0)
                         groups[g].color = Color.FromArgb((int)(sums[g][0] / n), (int)(sums[g][1] / n), (int)(sums[g][2] / n));
                 }

@@ -276,7 +276,7 @@ namespace GraphTheory
 		public void Hamilton(int s, List<int> trace)
 		{
 			if (end) return;
-			if (trace.Count == Nodes.Count && IsNeighbor(trace[0], trace[trace.Count - 1]))
+			if (trace.Count == Nodes.Count && IsNeighbor(trace[trace.Count - 1], trace[0]))
 			{
 				trace.Add(trace[0]);
 				routepts = trace;
@@ -835,9 +835,9 @@ namespace GraphTheory
 		{
 			List<int> l = new List<int>();
 			foreach (Edge e in Edges) {
-				if (e.A == n && !l.Contains(n)) { l.Add(e.B); }
-				if (e.B == n && !l.Contains(n)) { l.Add(e.A); }
-				if (l.Count == Nodes[n].Edges) break;
+				if (e.A == n && !l.Contains(e.B)) { l.Add(e.B); }
+				if (!oriented && e.B == n && !l.Contains(e.A)) { l.Add(e.A); }
+				if (!oriented && l.Count == Nodes[n].Edges) break;
 			}
 			return l;
 		}

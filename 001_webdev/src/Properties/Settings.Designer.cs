@@ -255,7 +255,7 @@ namespace GraphTheory.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://repository.example/app/AppVersion.txt")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://repository.example/app/AppVersion.txt")]
         public string Repository {
             get {
                 return ((string)(this["Repository"]));

@@ -11,7 +11,7 @@ namespace AlveVio
 {
     public class Updates
     {
-        public static string RepositoryUrl = "http://repository.example/app/";
+        public static string RepositoryUrl = "https://repository.example/app/";
         public static string RepositoryFile = "AppVersion.txt";
         static string ServerVersion = "";
         static string UpdateFileName = "";
@@ -43,7 +43,8 @@ namespace AlveVio
         }
         public static bool SetRepository(string url)
         {
-            if (url != null && url.Length >= 13 && url.Substring(0, 7) == "http://" && url.Contains("."))
+            Uri uri;
+            if (url != null && url.Length >= 13 && Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeHttp && uri.IsLoopback) && url.Contains("."))
             {
                 int last = url.LastIndexOf("/");
                 string file = url.Substring(last + 1);

@@ -37,7 +37,7 @@ namespace AlveVio
         {
             if (source == null) return "";
             byte[] tempBytes = Encoding.GetEncoding(1251).GetBytes(source);
-            Regex reg = new Regex("[^a-zA-Z0-9]=-_/");
+            Regex reg = new Regex("[^a-zA-Z0-9=\\-_/]");
             return reg.Replace(System.Text.Encoding.ASCII.GetString(tempBytes), " ");
         } 
     }

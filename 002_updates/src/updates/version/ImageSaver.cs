@@ -41,7 +41,7 @@ namespace AlveVio
                         System.Drawing.Imaging.Encoder myEncoder = System.Drawing.Imaging.Encoder.Quality;
                         ImageCodecInfo jgpEncoder = GetEncoder(ImageFormat.Jpeg);
                         EncoderParameters myEncoderParameters = new EncoderParameters(1);
-                        EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 4096L);
+                        EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 100L);
                         myEncoderParameters.Param[0] = myEncoderParameter;
                         image.Save(dlg.FileName, jgpEncoder, myEncoderParameters);
                         break;

@@ -9,7 +9,7 @@ namespace AlveVio
             if (data == null || splitter == null) return null;
             int plus = 0;
             List<string> tt = new List<string>();
-            for (int c = 0; c < data.Length - splitter.Length; c++)
+            for (int c = 0; c <= data.Length - splitter.Length; c++)
             {
                 if (data.Substring(c, splitter.Length) == splitter)
                 {
