@@ -21,7 +21,7 @@ namespace Tests
             svg.TextLine("A", new PointF(10, 20), Color.FromArgb(128, 0, 0, 0), new Font("Arial", 10));
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(svg.GetData);
-            Assert.Equal("0.5", doc.SelectSingleNode("//text/@opacity").Value.Substring(0, 3));
+            Assert.StartsWith("opacity:0.5", doc.SelectSingleNode("//text/@style").Value);
         }
     }
 }

@@ -132,7 +132,7 @@ namespace AlveVio
             s += pair("font-size", f.Size);
             s += pair("font-family", f.Name);
             s += pair("fill", rgb(c));
-            if (c.A != 255) s += pair("opacity", c.A / 255.0);
+            if (c.A != 255) s += pair("style", opacity(c.A));
             data.Add(Tabs + pairtaginline("text", s, text));
         }
         public void Polygon(List<System.Drawing.PointF> pts, System.Drawing.Pen pen, System.Drawing.Color c)
