@@ -210,23 +210,23 @@ namespace GraphTheory
             this.textDialog.Close();
             this.textDialog.Dispose();
             string s = "";
-            World World = Program.SharedWorld;
-            if (World.Nodes.Count > 0)
+            World w = Program.SharedWorld;
+            if (w.Nodes.Count > 0)
             {
-                double d = World.EdgesLength();
-                double num2 = 0.0;
-                for (int i = 0; i < World.Nodes.Count; i++)
+                double d = w.EdgesLength();
+                double sizes = 0.0;
+                for (int i = 0; i < w.Nodes.Count; i++)
                 {
-                    num2 += World.Nodes[i].Size;
+                    sizes += w.Nodes[i].Size;
                 }
-                s = s + "Počet vrcholov:\t\t" + World.Nodes.Count;
-                s = string.Concat(new object[] { s, "\r\nPriemerná  veľkosť vrchola:\t", (int) (num2 / ((double) World.Nodes.Count)) });
-                s = string.Concat(new object[] { s, "\r\nSuma veľkostí vrcholov:\t", num2, "\r\n\r\n" });
-                if (World.Edges.Count > 0)
+                s = s + "Počet vrcholov:\t\t" + w.Nodes.Count;
+                s = s + "\r\nPriemerná  veľkosť vrchola:\t" + (int) (sizes / w.Nodes.Count);
+                s = s + "\r\nSuma veľkostí vrcholov:\t" + sizes + "\r\n\r\n";
+                if (w.Edges.Count > 0)
                 {
-                    s = s + "Počet hrán:\t\t" + World.Edges.Count + "\r\n";
+                    s = s + "Počet hrán:\t\t" + w.Edges.Count + "\r\n";
                     s = s + "Celková dĺžka hrán:\t\t" + d + "\r\n";
-                    s = s + "Priemerná dĺžka hrany:\t" + ((int) (d / ((double) World.Edges.Count))) + "\r\n";
+                    s = s + "Priemerná dĺžka hrany:\t" + ((int) (d / w.Edges.Count)) + "\r\n";
                 }
             }
             this.textDialog = new StringData("Štatistika grafu", s);
@@ -235,18 +235,18 @@ namespace GraphTheory
 
         private void CountComponents(object sender, EventArgs e)
         {
-            World World = Program.SharedWorld;
-            World.spanning();
-            for (int i = 0; i < World.Edges.Count; i++)
+            World w = Program.SharedWorld;
+            w.spanning();
+            for (int i = 0; i < w.Edges.Count; i++)
             {
-                World.routeedg.Add(i);
+                w.routeedg.Add(i);
             }
-            for (int j = 0; j < World.Nodes.Count; j++)
+            for (int j = 0; j < w.Nodes.Count; j++)
             {
-                World.routepts.Add(j);
+                w.routepts.Add(j);
             }
             this.View.Invalidate();
-            MessageBox.Show("Počet komponentov v grafe je \t" + World.connected);
+            MessageBox.Show("Počet komponentov v grafe je \t" + w.connected);
             this.ClearAnimation();
             this.View.Invalidate();
             this.Status.Text = "Komponenty boli spočítané.";
@@ -254,18 +254,18 @@ namespace GraphTheory
 
         private void ShellSort(List<Vertex> field)
         {
-            Vertex ptParameter;
+            Vertex vertex;
             int N = field.Count / 2;
             while (N > 0)
             {
                 for (int i = N; i < field.Count; i++)
                 {
                     int j = i;
-                    for (ptParameter = field[i]; (j >= N) && (field[j - N].Value > ptParameter.Value); j -= N)
+                    for (vertex = field[i]; (j >= N) && (field[j - N].Value > vertex.Value); j -= N)
                     {
                         field[j] = field[j - N];
                     }
-                    field[j] = ptParameter;
+                    field[j] = vertex;
                 }
                 if (N == 2)
                 {
@@ -273,36 +273,36 @@ namespace GraphTheory
                 }
                 else
                 {
-                    N = (int) (((double) N) / 2.2);
+                    N = (int) (N / 2.2);
                 }
             }
         }
 
         private string InputData(string s)
         {
-            int num2 = 0;
-            string str = "";
+            int invalid = 0;
+            string matrix = "";
             if ((s == null) || (s.Length == 0))
             {
-                return str;
+                return matrix;
             }
             for (int i = 0; i < s.Length; i++)
             {
                 if (((s[i] == '0') || (s[i] == '1')) || (s[i] == '\n'))
                 {
-                    str = str + s[i];
+                    matrix = matrix + s[i];
                 }
                 else
                 {
-                    num2++;
+                    invalid++;
                 }
             }
-            if (num2 > 0)
+            if (invalid > 0)
             {
                 MessageBox.Show("Zadávajť môžete len znaky \"0\" alebo \"1\" a nový riadok.", "Matica obsahuje nepovolené znaky!");
                 return "";
             }
-            return str;
+            return matrix;
         }
 
         private void GenerateFromNeighborMathrixNow(object sender, EventArgs e)
@@ -328,37 +328,37 @@ namespace GraphTheory
                     {
                         data = data.Substring(0, data.Length - 1);
                     }
-                    string[] strArray = data.Split(new char[] { '\n' });
-                    int length = strArray[0].Length;
-                    for (int j = 0; j < strArray.Length; j++)
+                    string[] rows = data.Split('\n');
+                    int length = rows[0].Length;
+                    for (int j = 0; j < rows.Length; j++)
                     {
-                        if (strArray[j].Length != length)
+                        if (rows[j].Length != length)
                         {
                             MessageBox.Show("Matica nie je kompletná!");
                             return;
                         }
-                        if (length != strArray.Length)
+                        if (length != rows.Length)
                         {
                             MessageBox.Show("Matica nie je štvorcová!");
                             return;
                         }
                     }
-                    bool[,] flagArray = new bool[strArray.Length, length];
-                    for (int i = 0; i < strArray.Length; i++)
+                    bool[,] m = new bool[rows.Length, length];
+                    for (int i = 0; i < rows.Length; i++)
                     {
-                        for (int k = 0; k < strArray[i].Length; k++)
+                        for (int k = 0; k < rows[i].Length; k++)
                         {
-                            if (strArray[i][k] == '1')
+                            if (rows[i][k] == '1')
                             {
-                                flagArray[i, k] = true;
+                                m[i, k] = true;
                             }
                             else
                             {
-                                flagArray[i, k] = false;
+                                m[i, k] = false;
                             }
                         }
                     }
-                    this.GenerateGraph(flagArray, length, false);
+                    this.GenerateGraph(m, length, false);
                 }
             }
         }
@@ -404,38 +404,38 @@ namespace GraphTheory
         private void GenerateGraph(bool[,] m, int s, bool random)
         {
             Node[] nodes = new Node[s];
-            Random random2 = new Random(DateTime.Now.Millisecond);
+            Random r = new Random(DateTime.Now.Millisecond);
             NumericInput input = new NumericInput(100M, 1000M, 200M, "px", "Zadajte veľkosť");
             input.ShowDialog();
-            int num = (int) input.Value;
-            PointF empty = new PointF();
+            int size = (int) input.Value;
+            PointF p = new PointF();
             for (int i = 0; i < s; i++)
             {
-                double num3 = (6.2831853071795862 / ((double) s)) * i;
-                empty.X = !random ? ((int) (Math.Sin(num3) * ((double) input.Value))) : random2.Next(-num, num);
-                empty.Y = !random ? ((int) (Math.Cos(num3) * ((double) input.Value))) : random2.Next(-num, num);
-                nodes[i] = new Node(empty, (float) Settings.Default.dps, (i + 1).ToString());
+                double angle = (2 * Math.PI / s) * i;
+                p.X = !random ? ((int) (Math.Sin(angle) * input.Value)) : r.Next(-size, size);
+                p.Y = !random ? ((int) (Math.Cos(angle) * input.Value)) : r.Next(-size, size);
+                nodes[i] = new Node(p, Settings.Default.dps, (i + 1).ToString());
             }
-            List<Edge> list = new List<Edge>();
+            List<Edge> edges = new List<Edge>();
             for (int j = 0; j < s; j++)
             {
                 for (int k = 0; k < s; k++)
                 {
                     if (m[j, k] && (k != j))
                     {
-                        list.Add(new Edge(j, k, (int) Settings.Default.dew, (list.Count + 1).ToString()));
+                        edges.Add(new Edge(j, k, Settings.Default.dew, (edges.Count + 1).ToString()));
                     }
                 }
             }
             this.ResetBackup();
             this.ResetSelection();
-            Program.SharedWorld = new World(list.ToArray(), nodes, 1f, (float) this.RatioBox.Value);
+            Program.SharedWorld = new World(edges.ToArray(), nodes, 1f, (float) this.RatioBox.Value);
             Program.SharedWorld.oriented = this.OrientedButton.Checked;
             Program.SharedWorld.UpdateWorld();
             this.MakeBackup();
             this.SetTitle("Graf z matice susednosti");
             this.Status.Text = "Graf bol vygenerovaný.";
-            this.ResizeItem((float) Settings.Default.dew, false);
+            this.ResizeItem(Settings.Default.dew, false);
             this.View.Invalidate();
             this.SetLog();
         }
@@ -457,58 +457,57 @@ namespace GraphTheory
                 {
                     return;
                 }
-                int num = (int) input.Value;
+                int size = (int) input.Value;
                 string data = lineInput.Data;
                 List<Vertex> field = new List<Vertex>();
                 if ((data != "") && (data.Length > 1))
                 {
-                    string[] strArray = data.Split(new char[] { ", "[0] });
-                    string str2 = "";
-                    foreach (string str3 in strArray)
+                    string[] values = data.Split(new char[] { ',' });
+                    string errors = "";
+                    foreach (string value in values)
                     {
-                        string str4;
-                        if (((str4 = str3.Substring(0, str3.Length)) == null) || ((str4.Length == 0) || (str4 == " ")))
+                        if ((value == null) || ((value.Length == 0) || (value == " ")))
                         {
                             continue;
                         }
                         try
                         {
-                            field.Add(new Vertex(field.Count, Convert.ToInt16(str4)));
+                            field.Add(new Vertex(field.Count, Convert.ToInt16(value)));
                         }
                         catch
                         {
-                            if (str4.Length > 0)
+                            if (value.Length > 0)
                             {
-                                str2 = str2 + "[" + str4 + "] ";
+                                errors = errors + "[" + value + "] ";
                             }
                         }
                     }
-                    if (str2.Length > 0)
+                    if (errors.Length > 0)
                     {
-                        MessageBox.Show("V zadanom texte sú tieto chyby:\r\n\r\n " + str2 + "\r\n\r\nUistite sa, že vkladáte hodnoty v správnom formáte \"1, 2, 3,..\"");
+                        MessageBox.Show("V zadanom texte sú tieto chyby:\r\n\r\n " + errors + "\r\n\r\nUistite sa, že vkladáte hodnoty v správnom formáte \"1, 2, 3,..\"");
                     }
                 }
                 if (field.Count > 1)
                 {
-                    List<Edge> list2 = new List<Edge>();
-                    List<Node> list3 = new List<Node>();
+                    List<Edge> edges = new List<Edge>();
+                    List<Node> nodes = new List<Node>();
                     this.ShellSort(field);
-                    PointF empty = new PointF();
+                    PointF p = new PointF();
                     for (int i = 0; i < field.Count; i++)
                     {
-                        double num4 = (6.2831853071795862 / ((double) field.Count)) * i;
-                        empty.X = (int) (Math.Sin(num4) * num);
-                        empty.Y = (int) (Math.Cos(num4) * num);
-                        list3.Add(new Node(empty, (float) Settings.Default.dps, (i + 1).ToString()));
+                        double angle = (2 * Math.PI / field.Count) * i;
+                        p.X = (int) (Math.Sin(angle) * size);
+                        p.Y = (int) (Math.Cos(angle) * size);
+                        nodes.Add(new Node(p, Settings.Default.dps, (i + 1).ToString()));
                     }
-                    int num5 = 1;
-                    int num6 = 0;
-                    string str = "";
-                    int num7 = 0;
-                    int num8 = 0;
-                    while (num5 > 0)
+                    int added = 1;
+                    int multiple = 0;
+                    string steps = "";
+                    int lastA = 0;
+                    int lastB = 0;
+                    while (added > 0)
                     {
-                        num5 = 0;
+                        added = 0;
                         this.ShellSort(field);
                         if (this.MaxPtVal(field) != 0)
                         {
@@ -516,37 +515,37 @@ namespace GraphTheory
                             {
                                 if (j < (field.Count - 1))
                                 {
-                                    str = str + field[j].Value + ", ";
+                                    steps = steps + field[j].Value + ", ";
                                 }
                                 else
                                 {
-                                    str = str + field[j].Value;
+                                    steps = steps + field[j].Value;
                                 }
                             }
-                            str = str + "\r\n";
+                            steps = steps + "\r\n";
                         }
-                        Vertex ptParameter = field[field.Count - 1];
-                        int num9 = ptParameter.Value;
-                        for (int k = 0; k < num9; k++)
+                        Vertex last = field[field.Count - 1];
+                        int degree = last.Value;
+                        for (int k = 0; k < degree; k++)
                         {
-                            if ((field.Count > num9) && (field[(field.Count - (k + 2))].Value > 0))
+                            if ((field.Count > degree) && (field[(field.Count - (k + 2))].Value > 0))
                             {
-                                field[field.Count - 1] = ptParameter = new Vertex(ptParameter.ID, ptParameter.Value - 1);
-                                if (((num7 == ptParameter.ID) && (num8 == field[field.Count - (k + 2)].ID)) || ((num8 == ptParameter.ID) && (num7 == field[field.Count - (k + 2)].ID)))
+                                field[field.Count - 1] = last = new Vertex(last.ID, last.Value - 1);
+                                if (((lastA == last.ID) && (lastB == field[field.Count - (k + 2)].ID)) || ((lastB == last.ID) && (lastA == field[field.Count - (k + 2)].ID)))
                                 {
-                                    num6++;
+                                    multiple++;
                                 }
-                                num7 = ptParameter.ID;
-                                num8 = field[field.Count - (k + 2)].ID;
-                                list2.Add(new Edge(ptParameter.ID, field[field.Count - (k + 2)].ID, (int) Settings.Default.dew, (list2.Count + 1).ToString()));
+                                lastA = last.ID;
+                                lastB = field[field.Count - (k + 2)].ID;
+                                edges.Add(new Edge(last.ID, field[field.Count - (k + 2)].ID, Settings.Default.dew, (edges.Count + 1).ToString()));
                                 field[field.Count - (k + 2)] = new Vertex(field[field.Count - (k + 2)].ID, field[field.Count - (k + 2)].Value - 1);
-                                num5++;
+                                added++;
                             }
                         }
                     }
-                    if ((this.MaxPtVal(field) > 0) || (num6 > 0))
+                    if ((this.MaxPtVal(field) > 0) || (multiple > 0))
                     {
-                        if (num6 > 0)
+                        if (multiple > 0)
                         {
                             MessageBox.Show("Zadaná postupnosť obsahuje násobé hrany!", "Upozornenie");
                         }
@@ -560,12 +559,12 @@ namespace GraphTheory
                     {
                         this.textDialog.Close();
                         this.textDialog.Dispose();
-                        this.textDialog = new StringData("Postup Havlovej metódy", "\r\n" + str);
+                        this.textDialog = new StringData("Postup Havlovej metódy", "\r\n" + steps);
                         this.textDialog.Show();
                     }
                     this.ResetSelection();
                     this.ResetBackup();
-                    Program.SharedWorld = new World(list2.ToArray(), list3.ToArray(), 1f, (float) this.RatioBox.Value);
+                    Program.SharedWorld = new World(edges.ToArray(), nodes.ToArray(), 1f, (float) this.RatioBox.Value);
                     this.SetTitle("Graf z zo skóre { " + lineInput.Data + " }");
                     this.Status.Text = "Graf bol vygenerovaný.";
                     Program.SharedWorld.oriented = this.OrientedButton.Checked;
@@ -581,9 +580,9 @@ namespace GraphTheory
             this.ResetSelection();
             foreach (Node node in Program.SharedWorld.Nodes)
             {
-                float num = node.X;
+                float x = node.X;
                 node.X = node.Y;
-                node.Y = num * -1f;
+                node.Y = x * -1f;
             }
             this.SetLog();
             this.View.Invalidate();
@@ -645,35 +644,35 @@ namespace GraphTheory
         {
             if ((data != null) && (data.Length != 0))
             {
-                int num = 0;
-                int num2 = 0;
-                foreach (string str in data)
+                int missing = 0;
+                int accepted = 0;
+                foreach (string line in data)
                 {
-                    string[] strArray = TagSplitter.Split(str, "=");
-                    if (strArray.Length >= 2)
+                    string[] pair = TagSplitter.Split(line, "=");
+                    if (pair.Length >= 2)
                     {
-                        bool flag = false;
-                        string a = "";
+                        bool found = false;
+                        string name = "";
                         for (int j = 0; j < Program.SharedWorld.Nodes.Count; j++)
                         {
-                            a = FSConvertor.RemoveAccents(Program.SharedWorld.Nodes[j].Name.ToLower());
-                            string str2 = FSConvertor.RemoveAccents(strArray[0].ToLower());
-                            if (a == str2)
+                            name = FSConvertor.RemoveAccents(Program.SharedWorld.Nodes[j].Name.ToLower());
+                            string key = FSConvertor.RemoveAccents(pair[0].ToLower());
+                            if (name == key)
                             {
-                                Program.SharedWorld.Nodes[j].Size = (float) FSConvertor.Convert(strArray[1]);
-                                flag = true;
-                                num2++;
+                                Program.SharedWorld.Nodes[j].Size = (float) FSConvertor.Convert(pair[1]);
+                                found = true;
+                                accepted++;
                             }
                         }
-                        if (!flag)
+                        if (!found)
                         {
-                            num++;
+                            missing++;
                         }
                     }
                 }
-                if (num > 0)
+                if (missing > 0)
                 {
-                    MessageBox.Show("Súbor obsahue záznamy,\r\nktoré sa v grafe nenachádzajú v počte: " + num + "\r\nAkceptovalo sa " + num2 + " záznamov.", "Upozornenie");
+                    MessageBox.Show("Súbor obsahue záznamy,\r\nktoré sa v grafe nenachádzajú v počte: " + missing + "\r\nAkceptovalo sa " + accepted + " záznamov.", "Upozornenie");
                 }
                 this.SetMapRatio(null, null);
                 this.Status.Text = "Aplikovali sa údaje zo súboru.";
@@ -708,35 +707,35 @@ namespace GraphTheory
         {
             if ((data != null) && (data.Length != 0))
             {
-                int num = 0;
-                int num2 = 0;
-                foreach (string str in data)
+                int missing = 0;
+                int accepted = 0;
+                foreach (string line in data)
                 {
-                    string[] strArray = TagSplitter.Split(str, "=");
-                    if (strArray.Length >= 2)
+                    string[] pair = TagSplitter.Split(line, "=");
+                    if (pair.Length >= 2)
                     {
-                        bool flag = false;
-                        string a = "";
+                        bool found = false;
+                        string name = "";
                         for (int j = 0; j < Program.SharedWorld.Edges.Count; j++)
                         {
-                            a = FSConvertor.RemoveAccents(Program.SharedWorld.Edges[j].Name.ToLower());
-                            string str2 = FSConvertor.RemoveAccents(strArray[0].ToLower());
-                            if (a == str2)
+                            name = FSConvertor.RemoveAccents(Program.SharedWorld.Edges[j].Name.ToLower());
+                            string key = FSConvertor.RemoveAccents(pair[0].ToLower());
+                            if (name == key)
                             {
-                                Program.SharedWorld.Edges[j].Links = (int) FSConvertor.Convert(strArray[1]);
-                                flag = true;
-                                num2++;
+                                Program.SharedWorld.Edges[j].Links = (int) FSConvertor.Convert(pair[1]);
+                                found = true;
+                                accepted++;
                             }
                         }
-                        if (!flag)
+                        if (!found)
                         {
-                            num++;
+                            missing++;
                         }
                     }
                 }
-                if (num > 0)
+                if (missing > 0)
                 {
-                    MessageBox.Show("Súbor obsahue záznamy,\r\nktoré sa v grafe nenachádzajú v počte: " + num + "\r\nAkceptovalo sa " + num2 + " záznamov.", "Upozornenie");
+                    MessageBox.Show("Súbor obsahue záznamy,\r\nktoré sa v grafe nenachádzajú v počte: " + missing + "\r\nAkceptovalo sa " + accepted + " záznamov.", "Upozornenie");
                 }
                 this.SetMapRatio(null, null);
                 this.Status.Text = "Aplikovali sa údaje zo súboru.";
@@ -801,8 +800,8 @@ namespace GraphTheory
             }
             else
             {
-                bool flag = Settings.Default.PointName;
-                bool flag2 = this.PointTitlesButton.Checked;
+                bool pointName = Settings.Default.PointName;
+                bool pointTitles = this.PointTitlesButton.Checked;
                 Settings.Default.PointName = false;
                 this.PointTitlesButton.Checked = true;
                 this.View.Invalidate();
@@ -810,34 +809,34 @@ namespace GraphTheory
                 input.Text = "Zadajte vlastnú postupnosť vrcholov v intervale: <1, " + Program.SharedWorld.Nodes.Count + ">";
                 if (input.ShowDialog() == DialogResult.OK)
                 {
-                    this.PointTitlesButton.Checked = flag2;
-                    Settings.Default.PointName = flag;
-                    string[] strArray = TagSplitter.Split(input.Data, ",");
+                    this.PointTitlesButton.Checked = pointTitles;
+                    Settings.Default.PointName = pointName;
+                    string[] items = TagSplitter.Split(input.Data, ",");
                     List<int> pts = new List<int>();
-                    foreach (string str2 in strArray)
+                    foreach (string item in items)
                     {
-                        pts.Add(((int) FSConvertor.Convert(str2, -1.0)) - 1);
+                        pts.Add(((int) FSConvertor.Convert(item, -1.0)) - 1);
                     }
                     this.AnimateCustomPath(pts);
                 }
                 else
                 {
-                    this.PointTitlesButton.Checked = flag2;
-                    Settings.Default.PointName = flag;
+                    this.PointTitlesButton.Checked = pointTitles;
+                    Settings.Default.PointName = pointName;
                 }
             }
         }
 
         private void AnimateCustomPath(List<int> pts)
         {
-            World World = Program.SharedWorld;
-            if ((World.Nodes != null) && (World.Nodes.Count >= 1))
+            World w = Program.SharedWorld;
+            if ((w.Nodes != null) && (w.Nodes.Count >= 1))
             {
                 this.ClearAnimation();
-                World.routepts = pts;
-                World.routeedg = World.PointsToEdges(World.routepts);
+                w.routepts = pts;
+                w.routeedg = w.PointsToEdges(w.routepts);
                 this.animation.Start();
-                new Animation(null, World.routepts) { Text = "Vlastná animácia" }.ShowDialog();
+                new Animation(null, w.routepts) { Text = "Vlastná animácia" }.ShowDialog();
                 this.ResetSelection();
                 this.ClearAnimation();
             }
@@ -908,12 +907,11 @@ namespace GraphTheory
 
         private void SetBackupTitle()
         {
-            int num = (this.Backup.Count - 1) - this.backupindex;
-            int backupindex = this.backupindex;
-            this.BackButton.ToolTipText = "Späť (" + num + "x) [Ctrl+Z]";
-            this.ForwardButton.ToolTipText = "Dopredu (" + backupindex + "x) [Ctrl+Y]";
-            this.BackButton.Enabled = num > 0;
-            this.ForwardButton.Enabled = backupindex > 0;
+            int back = (this.Backup.Count - 1) - this.backupindex;
+            this.BackButton.ToolTipText = "Späť (" + back + "x) [Ctrl+Z]";
+            this.ForwardButton.ToolTipText = "Dopredu (" + this.backupindex + "x) [Ctrl+Y]";
+            this.BackButton.Enabled = back > 0;
+            this.ForwardButton.Enabled = this.backupindex > 0;
         }
 
         private void RenameEdgesToNumberNow(object sender, EventArgs e)
@@ -975,11 +973,11 @@ namespace GraphTheory
                 NumericInput input = new NumericInput(0M, 100000000000000L, (decimal) (Program.SharedWorld.GetStdPointsDeviation() * 1.5), "px", "Zadajte polomer");
                 if (input.ShowDialog() == DialogResult.OK)
                 {
-                    int count = Program.SharedWorld.Edges.Count;
+                    int before = Program.SharedWorld.Edges.Count;
                     Program.SharedWorld.AddByRadius(input.Value);
-                    int num2 = Program.SharedWorld.Edges.Count;
+                    int after = Program.SharedWorld.Edges.Count;
                     Program.SharedWorld.UpdateWorld();
-                    this.Status.Text = "Infekcia s polomerom " + input.Value + " pridala " + (num2 - count) + " hrán.";
+                    this.Status.Text = "Infekcia s polomerom " + input.Value + " pridala " + (after - before) + " hrán.";
                     this.ResetSelection();
                     this.View.Invalidate();
                     this.SetLog();
