@@ -76,7 +76,7 @@ namespace GraphTheory
             return FSConvertor.Convert(FileParser.Parse(line, prefix, suffix, "0"));
         }
 
-        private bool sf()
+        private bool SaveFile()
         {
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "Súbor grafu (*.gtf)|*.gtf|XML (*.xml)|*.xml|CSV (*.csv)|*.csv";
@@ -103,7 +103,7 @@ namespace GraphTheory
 
         private void SaveNow(object sender, EventArgs e)
         {
-            sf();
+            SaveFile();
         }
 
         private void LoadSettings()

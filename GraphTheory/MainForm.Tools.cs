@@ -10,10 +10,10 @@ namespace GraphTheory
     {
         public static List<int> Reverse(List<int> field)
         {
-            List<int> e = new List<int>();
+            List<int> reversed = new List<int>();
             for (int i = 0; i < field.Count; i++)
-                e.Add(field[field.Count - 1 - i]);
-            return e;
+                reversed.Add(field[field.Count - 1 - i]);
+            return reversed;
         }
 
         void ClearAnimation()
@@ -37,9 +37,9 @@ namespace GraphTheory
             w.routepts.Reverse();
             w.routeedg = w.PointsToEdges(w.routepts);
             animation.Start();
-            Animation anim = new Animation(pred, w.routepts);
-            anim.Text = "Minimálna trasa";
-            anim.ShowDialog();
+            Animation dialog = new Animation(pred, w.routepts);
+            dialog.Text = "Minimálna trasa";
+            dialog.ShowDialog();
             ClearAnimation();
         }
 
@@ -54,9 +54,9 @@ namespace GraphTheory
                 return;
             }
             animation.Start();
-            Animation anim = new Animation(null, w.routepts);
-            anim.Text = "Eulerovský ťah";
-            anim.ShowDialog();
+            Animation dialog = new Animation(null, w.routepts);
+            dialog.Text = "Eulerovský ťah";
+            dialog.ShowDialog();
             ClearAnimation();
         }
 
@@ -76,9 +76,9 @@ namespace GraphTheory
             }
             w.routeedg = w.PointsToEdges(w.routepts);
             animation.Start();
-            Animation anim = new Animation(null, w.routepts);
-            anim.Text = "Hamiltonovská kružnica";
-            anim.ShowDialog();
+            Animation dialog = new Animation(null, w.routepts);
+            dialog.Text = "Hamiltonovská kružnica";
+            dialog.ShowDialog();
             ClearAnimation();
         }
 

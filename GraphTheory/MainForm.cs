@@ -770,7 +770,7 @@ namespace GraphTheory
         {
             if (((Program.SharedWorld.Nodes != null) && (Program.SharedWorld.Nodes.Count > 0)) && (this.YesNoAnswer("Chcete uložiť súbor pred ukončením?", "Overenie") == DialogResult.Yes))
             {
-                if (this.sf())
+                if (this.SaveFile())
                 {
                     Application.Exit();
                 }
