@@ -15,7 +15,7 @@ namespace GraphTheory
 			return m.ToBitmap (g);
 		}
 
-		private List<Point> tmp = new List<Point> ();
+		private List<Point> region = new List<Point> ();
 		public double treshold = 5;
 		private double EdgePercent = 0.95;
 
@@ -27,9 +27,9 @@ namespace GraphTheory
 			SetEdgePercent (ep);
 			groups = g;
 			treshold = t;
-			Kmeans.Kmean gotowys = new Kmeans.Kmean (m, groups);
-			gotowys.Classify (i);
-			m = gotowys.map;
+			Kmeans.Kmean kmean = new Kmeans.Kmean (m, groups);
+			kmean.Classify (i);
+			m = kmean.map;
 		}
 
 		public World GetWorld (bool afterproccess)
@@ -71,26 +71,26 @@ namespace GraphTheory
 			for (int i = 0; i < m.Height; i++) {
 				used [i] = new bool[m.Width];
 			}
-			List<Node> NODES = new List<Node> ();
+			List<Node> nodes = new List<Node> ();
 			for (int i = 0; i < m.Height; i++)
 				for (int j = 0; j < m.Width; j++)
 					foreach (int n in nodegroups)
 						if (!used [i] [j] && m.pixels [i] [j].Group == n) {
 							Tsunami (j, i, n);
 							float sx = 0, sy = 0;
-							foreach (Point p in tmp) {
+							foreach (Point p in region) {
 								sx += p.X;
 								sy += p.Y;
 							}
-							PointF F = new PointF ((int)(sx / tmp.Count), (int)(sy / tmp.Count));
-							int p1 = 1 + (int)System.Math.Sqrt (tmp.Count / System.Math.PI);
-							if (p1 >= t)
-								NODES.Add (new Node (F, p1, "" + (NODES.Count + 1))); 
-							tmp.Clear ();
+							PointF center = new PointF ((int)(sx / region.Count), (int)(sy / region.Count));
+							int radius = 1 + (int)System.Math.Sqrt (region.Count / System.Math.PI);
+							if (radius >= t)
+								nodes.Add (new Node (center, radius, "" + (nodes.Count + 1))); 
+							region.Clear ();
 							break;
 						}
 		
-			return NODES;
+			return nodes;
 		}
 
 		private void Tsunami (int x, int y, int n)
@@ -98,8 +98,8 @@ namespace GraphTheory
 			if (IsInRange (x, y)) {
 				if (!used [y] [x] && m.pixels [y] [x].Group == n) {
 					used [y] [x] = true;
-					if (tmp.Count < 10000) {
-						tmp.Add (new Point (x, y));
+					if (region.Count < 10000) {
+						region.Add (new Point (x, y));
 						Tsunami (x - 1, y, n);
 						Tsunami (x + 1, y, n);
 						Tsunami (x, y - 1, n);
@@ -158,24 +158,24 @@ namespace GraphTheory
 
 		public List<Node> MoveNodes (List<Node> nodes, int x, int y)
 		{
-			List<Node> xxx = new List<Node> ();
+			List<Node> moved = new List<Node> ();
 			foreach (Node node in nodes) {
 				node.X += x;
 				node.Y += y;
-				xxx.Add (node);
+				moved.Add (node);
 			}
-			return xxx;
+			return moved;
 		}
 
 		public List<Node> ScaleNodes (List<Node> nodes, int x, int y)
 		{
-			List<Node> xxx = new List<Node> ();
+			List<Node> scaled = new List<Node> ();
 			foreach (Node node in nodes) {
 				node.X *= x;
 				node.Y *= y;
-				xxx.Add (node);
+				scaled.Add (node);
 			}
-			return xxx;
+			return scaled;
 		}
 
 		private bool IsInRange (int x, int y)

@@ -13,7 +13,7 @@ namespace GraphTheory
         Bitmap map;
         public GraphBuilder Recognizer;
         object PanelSender = null;
-        World tmp = new World();
+        World preview = new World();
 
         public OGRSettings(Bitmap s) {
             src = s;
@@ -34,7 +34,7 @@ namespace GraphTheory
 
             Recognizer = new GraphBuilder(src, gr, (int)BlurRadius.Value, (int)Iterations.Value, (double)Treshold.Value, (double)EdgePercent.Value);
             View.Image = map = Recognizer.GetImage(gr.ToArray());
-            tmp = Recognizer.GetWorld(false);
+            preview = Recognizer.GetWorld(false);
             View.Invalidate();
         }
 
@@ -70,7 +70,7 @@ namespace GraphTheory
             if (Recognizer == null) { InvalidateView(sender, e); return; }
             Recognizer.treshold = (double)Treshold.Value;
             Recognizer.SetEdgePercent((double)EdgePercent.Value);
-            tmp = Recognizer.GetWorld(false);
+            preview = Recognizer.GetWorld(false);
             View.Invalidate();
         }
         private void SetOriginal(object sender, EventArgs e) { View.Image = src; }
@@ -112,18 +112,18 @@ namespace GraphTheory
         private void DrawGraphNow(object sender, PaintEventArgs e)
         {
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-        NodeLabel.Text = "Vrchol [" + tmp.Nodes.Count + "x]";
-        EdgeLabel.Text = "Hrana [" + tmp.Edges.Count + "x]";
+        NodeLabel.Text = "Vrchol [" + preview.Nodes.Count + "x]";
+        EdgeLabel.Text = "Hrana [" + preview.Edges.Count + "x]";
         Pen p = new Pen(Color.Yellow,1.5f);
         Pen b = new Pen(Color.Red, 3);
-            foreach (Edge item in tmp.Edges)
+            foreach (Edge item in preview.Edges)
             {
-                Point f = tmp.Nodes[item.A].ToPoint();
-                Point t = tmp.Nodes[item.B].ToPoint();
+                Point f = preview.Nodes[item.A].ToPoint();
+                Point t = preview.Nodes[item.B].ToPoint();
                 e.Graphics.DrawLine(b, f, t);
                 e.Graphics.DrawLine(p, f, t);
             }
-            foreach (Node item in tmp.Nodes) {
+            foreach (Node item in preview.Nodes) {
                 e.Graphics.DrawEllipse(b, item.X - item.Size, item.Y-item.Size, item.Size*2,item.Size*2);
                 e.Graphics.DrawEllipse(p, item.X - item.Size, item.Y - item.Size, item.Size * 2, item.Size * 2);
             }
