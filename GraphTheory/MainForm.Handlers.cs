@@ -62,20 +62,20 @@ namespace GraphTheory
                 return;
             }
             double[] d = Dijkstra.doDijkstra(Program.SharedWorld, selectedPoint1);
-            World p = Program.SharedWorld.Copy();
+            World original = Program.SharedWorld.Copy();
             for (int i = 0; i < d.Length; i++)
             {
-                string c = d[i] == Double.MaxValue ? "∞" : d[i].ToString("0.00");
-                Node h = Program.SharedWorld.Nodes[i];
-                h.Name = h.Name + "\r\n[" + c + "]";
+                string distance = d[i] == Double.MaxValue ? "∞" : d[i].ToString("0.00");
+                Node n = Program.SharedWorld.Nodes[i];
+                n.Name = n.Name + "\r\n[" + distance + "]";
             }
             View.Invalidate();
             string s = "";
             for (int i = 0; i < d.Length; i++)
-                s += p.Nodes[i].Name + "\t" + (d[i] == Double.MaxValue ? "∞" : d[i].ToString("0.00")) + "\r\n";
+                s += original.Nodes[i].Name + "\t" + (d[i] == Double.MaxValue ? "∞" : d[i].ToString("0.00")) + "\r\n";
             StringData sd = new StringData("Tabuľka vzdialeností", s);
             sd.ShowDialog();
-            Program.SharedWorld = p.Copy();
+            Program.SharedWorld = original.Copy();
             View.Invalidate();
         }
 
