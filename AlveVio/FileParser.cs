@@ -39,8 +39,8 @@ namespace AlveVio
                     }
                 if (start != -1 && stop != -1 && (start + tags[0].Length < stop))
                 {
-                    int ss = (int)(start + tags[0].Length);
-                    int l = (int)(stop - (start + tags[0].Length));
+                    int ss = start + tags[0].Length;
+                    int l = stop - (start + tags[0].Length);
                     Start = ss;
                     End = ss + l;
                     return data.Substring(ss, l);

@@ -160,11 +160,11 @@ namespace AlveVio
             List<UpdateFile> content = new List<UpdateFile>();
             foreach (string line in lines)
             {
-                bool greater = false;
+                bool needed = false;
                 string[] parts = line.Split(';');
                 for (int i = 0; i < Dependencies.Length; i++)
-                    if (Dependencies[i].Contains(parts[0]) || parts[0].Contains(Dependencies[i])) { greater = true; break; }
-                if (greater && parts.Length >= 3)
+                    if (Dependencies[i].Contains(parts[0]) || parts[0].Contains(Dependencies[i])) { needed = true; break; }
+                if (needed && parts.Length >= 3)
                 {
                     string file = parts[2].Replace("\r", "").Replace("\n", "");
                     content.Add(new UpdateFile(parts[0], parts[1], file));

@@ -851,7 +851,7 @@ namespace GraphTheory
 				{
 					if (i != e && !IsNeighbor(i, e) && Pythagoras(Nodes[i], Nodes[e]) <= r)
 					{
-						AddEdge(i, e, (int)s.dew, "" + Edges.Count);
+						AddEdge(i, e, s.dew, "" + Edges.Count);
 					}
 				}
 			}
