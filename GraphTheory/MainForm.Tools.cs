@@ -220,7 +220,7 @@ namespace GraphTheory
                         }
                     case Keys.Multiply:
                         {
-                            if (selectedEdge != -1 && selectedEdge != -1)
+                            if (selectedEdge != -1)
                             {
                                 SwitchEndsNow(null, null);
                                 View.Focus();
