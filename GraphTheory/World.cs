@@ -576,7 +576,7 @@ namespace GraphTheory
 					s += "\r\n";
 					for (int i = 0; i < n.Length; i++)
 					{
-						s += "[" + ((int)(i + 1)) + "]\t";
+						s += "[" + (i + 1) + "]\t";
 						for (int e = 0; e < n[i].Length; e++)
 						{
 							if (n[i][e] == int.MaxValue) s += "∞\t"; else s += "" + n[i][e] + "\t";
