@@ -57,11 +57,16 @@ namespace GraphTheory
 		public Kmeans.Map BlurFilter (Kmeans.Map map, int w)
 		{
 			Kmeans.Map m = map;
+			int[][][] blurred = new int[map.Height][][];
 			for (int y = 0; y < map.Height; y++) {
+				blurred [y] = new int[map.Width][];
 				for (int x = 0; x < map.Width; x++) {
-					m.pixels [y] [x].Channels = Blur (x, y, w, map);
+					blurred [y] [x] = Blur (x, y, w, map);
 				}
 			}
+			for (int y = 0; y < map.Height; y++)
+				for (int x = 0; x < map.Width; x++)
+					m.pixels [y] [x].Channels = blurred [y] [x];
 			return m;
 		}
 
@@ -193,10 +198,10 @@ namespace GraphTheory
 			int[] colors = new int[m.pixels [0] [0].Channels.Length];
 
 			for (int c = 0; c < colors.Length; c++) {
-				int num = 1;
-				int sum = m.pixels [y] [x].Channels [c];
-				for (int j = -blur; j < blur; j++) {
-					for (int i = -blur; i < blur; i++) {
+				int num = 0;
+				int sum = 0;
+				for (int j = -blur; j <= blur; j++) {
+					for (int i = -blur; i <= blur; i++) {
 						if (!(Pythagoras (i, j) > blur))
 							if (IsInRange (x + i, y + j)) {
 								sum += m.pixels [y + j] [x + i].Channels [c];

@@ -47,13 +47,15 @@ namespace GraphTheory
             Settings s = Settings.Default;
             World w = Program.SharedWorld;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            g.FillRectangle(new SolidBrush(s.bc), area);
+            using (SolidBrush backBrush = new SolidBrush(s.bc))
+                g.FillRectangle(backBrush, area);
             Pen gridPen = new Pen(Color.FromArgb(30, s.ec));
             float step = (float)grid;
             for (float x = area.Left + backshift.X % step; x < area.Right; x += step)
                 g.DrawLine(gridPen, x, area.Top, x, area.Bottom);
             for (float y = area.Top + backshift.Y % step; y < area.Bottom; y += step)
                 g.DrawLine(gridPen, area.Left, y, area.Right, y);
+            gridPen.Dispose();
             SolidBrush edgeBrush = new SolidBrush(s.ec);
             SolidBrush textBrush = new SolidBrush(s.pt);
             for (int i = 0; i < w.Edges.Count; i++)
@@ -61,7 +63,8 @@ namespace GraphTheory
                 Edge e = w.Edges[i];
                 PointF a = ToScreen(w.Nodes[e.A]), b = ToScreen(w.Nodes[e.B]);
                 Brush brush = (i == selectedEdge || InRoute(w.routeedg, i, anim - 1)) ? highlightBrush : edgeBrush;
-                g.DrawLine(new Pen(brush, i == hoveredEdge ? e.Links + 2 : e.Links), a, b);
+                using (Pen edgePen = new Pen(brush, i == hoveredEdge ? e.Links + 2 : e.Links))
+                    g.DrawLine(edgePen, a, b);
                 if (w.oriented)
                     g.FillPolygon(brush, World.CreateArrow(a, b, e.Links));
                 if (EdgeTitlesButton.Checked)
@@ -73,12 +76,16 @@ namespace GraphTheory
                 PointF p = ToScreen(n);
                 float r = Radius(n);
                 bool marked = i == selectedPoint1 || i == selectedPoint2 || InRoute(w.routepts, i, anim);
-                g.FillEllipse(marked ? highlightBrush : new SolidBrush(n.Edges % 2 == 0 ? s.pc : s.oddpc), p.X - r, p.Y - r, r * 2, r * 2);
+                using (SolidBrush nodeBrush = new SolidBrush(n.Edges % 2 == 0 ? s.pc : s.oddpc))
+                    g.FillEllipse(marked ? highlightBrush : nodeBrush, p.X - r, p.Y - r, r * 2, r * 2);
                 if (i == hoveredPoint)
-                    g.DrawEllipse(new Pen(highlightBrush, 2), p.X - r - 3, p.Y - r - 3, r * 2 + 6, r * 2 + 6);
+                    using (Pen hoverPen = new Pen(highlightBrush, 2))
+                        g.DrawEllipse(hoverPen, p.X - r - 3, p.Y - r - 3, r * 2 + 6, r * 2 + 6);
                 if (PointTitlesButton.Checked)
                     g.DrawString(s.PointName ? n.Name : "" + (i + 1), pointFont, textBrush, p.X + r, p.Y - r - pointFont.Height);
             }
+            edgeBrush.Dispose();
+            textBrush.Dispose();
         }
 
         private void DrawView(object sender, PaintEventArgs e)
@@ -88,8 +95,8 @@ namespace GraphTheory
             {
                 Point m = View.PointToClient(MousePosition);
                 SizeF size = e.Graphics.MeasureString(tip, Font);
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Info), m.X + 16, m.Y + 16, size.Width, size.Height);
-                e.Graphics.DrawString(tip, Font, new SolidBrush(SystemColors.InfoText), m.X + 16, m.Y + 16);
+                e.Graphics.FillRectangle(SystemBrushes.Info, m.X + 16, m.Y + 16, size.Width, size.Height);
+                e.Graphics.DrawString(tip, Font, SystemBrushes.InfoText, m.X + 16, m.Y + 16);
             }
         }
 

@@ -139,10 +139,13 @@ namespace GraphTheory
             Program.settings = new SettingsForm();
             if (Program.settings.ShowDialog() == DialogResult.OK)
             {
+                edgeFont.Dispose();
+                pointFont.Dispose();
                 edgeFont = new Font("Arial", (float)Settings.Default.edgelabel);
                 pointFont = new Font("Arial", (float)Settings.Default.pointlabel);
                 View.Invalidate();
             }
+            Program.settings.Dispose();
         }
 
         private void ShowAboutNow(object sender, EventArgs e)

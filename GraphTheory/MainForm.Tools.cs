@@ -354,7 +354,8 @@ namespace GraphTheory
                             SetControlPanel();
                             SetLog();
 
-                            MakeBackup();
+                            if (hoveredPoint > -1 || hoveredEdge > -1)
+                                MakeBackup();
                         }
                         else
                             if (EulerButton.Checked == true)

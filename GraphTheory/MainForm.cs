@@ -388,11 +388,13 @@ namespace GraphTheory
             }
             if (((ToolStripMenuItem) sender).Name == "GenerateRandom")
             {
-                this.GenerateGraph(m, s, true);
+                if (!this.GenerateGraph(m, s, true))
+                    return;
             }
             else
             {
-                this.GenerateGraph(m, s, false);
+                if (!this.GenerateGraph(m, s, false))
+                    return;
             }
             this.SetTitle("Náhodný graf");
             Program.SharedWorld.oriented = this.OrientedButton.Checked;
@@ -401,12 +403,15 @@ namespace GraphTheory
             this.MakeBackup();
         }
 
-        private void GenerateGraph(bool[,] m, int s, bool random)
+        private bool GenerateGraph(bool[,] m, int s, bool random)
         {
             Node[] nodes = new Node[s];
             Random r = new Random(DateTime.Now.Millisecond);
             NumericInput input = new NumericInput(100M, 1000M, 200M, "px", "Zadajte veľkosť");
-            input.ShowDialog();
+            DialogResult answer = input.ShowDialog();
+            input.Dispose();
+            if (answer != DialogResult.OK)
+                return false;
             int size = (int) input.Value;
             PointF p = new PointF();
             for (int i = 0; i < s; i++)
@@ -438,6 +443,7 @@ namespace GraphTheory
             this.ResizeItem(Settings.Default.dew, false);
             this.View.Invalidate();
             this.SetLog();
+            return true;
         }
 
         private void GenerateFromScoreNow(object sender, EventArgs e)
@@ -447,12 +453,12 @@ namespace GraphTheory
                 return;
             }
             using (LineInput lineInput = new LineInput())
+            using (NumericInput input = new NumericInput(100M, 1000M, 200M, "px", "Zadajte veľkosť"))
             {
                 if (lineInput.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                NumericInput input = new NumericInput(100M, 1000M, 200M, "px", "Zadajte veľkosť");
                 if (input.ShowDialog() != DialogResult.OK)
                 {
                     return;
@@ -824,6 +830,7 @@ namespace GraphTheory
                     this.PointTitlesButton.Checked = pointTitles;
                     Settings.Default.PointName = pointName;
                 }
+                input.Dispose();
             }
         }
 
@@ -944,7 +951,7 @@ namespace GraphTheory
                 {
                     this.SaveSettings();
                     string txt = Program.SharedWorld.ToSVG();
-                    if ((txt != null) || (txt != ""))
+                    if ((txt != null) && (txt != ""))
                     {
                         FileParser.Save(dialog.FileName, txt);
                     }
@@ -983,6 +990,7 @@ namespace GraphTheory
                     this.SetLog();
                     this.MakeBackup();
                 }
+                input.Dispose();
             }
         }
 

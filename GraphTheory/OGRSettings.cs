@@ -33,6 +33,7 @@ namespace GraphTheory
             List<Group> gr = new List<Group> { new Group (  Node1Color.BackColor, true), new Group (  Node2Color.BackColor, OddCheck.Checked), new Group (  EdgeColor.BackColor, true), new Group (  GraphColor.BackColor, true),new Group(  ExcludeColor.BackColor,ExcCheck.Checked) };
 
             Recognizer = new GraphBuilder(src, gr, (int)BlurRadius.Value, (int)Iterations.Value, (double)Treshold.Value, (double)EdgePercent.Value);
+            if (map != null) map.Dispose();
             View.Image = map = Recognizer.GetImage(gr.ToArray());
             preview = Recognizer.GetWorld(false);
             View.Invalidate();
@@ -127,6 +128,8 @@ namespace GraphTheory
                 e.Graphics.DrawEllipse(b, item.X - item.Size, item.Y-item.Size, item.Size*2,item.Size*2);
                 e.Graphics.DrawEllipse(p, item.X - item.Size, item.Y - item.Size, item.Size * 2, item.Size * 2);
             }
+            p.Dispose();
+            b.Dispose();
         }
     }
 }

@@ -407,9 +407,9 @@ namespace GraphTheory
 		{
 			double sum = 0;
 			double average = data.Average();
-			foreach (double znum in data) sum += znum * znum;
+			foreach (double znum in data) sum += (znum - average) * (znum - average);
 			double valVariance = (sum / (data.Length - 1));
-			return Math.Sqrt(valVariance - average * average);
+			return Math.Sqrt(valVariance);
 		}
 		public double MedianEdgeSize()
 		{
@@ -475,12 +475,12 @@ namespace GraphTheory
 				p[i].Y -= v.Y;
 			}
 			svg.GroupOpen("");
-			if (!s.PreserveAlpha) svg.Rectangle(new Rectangle(0, 0, v.Width, v.Height), 0, 0, new Pen(Color.Black, 0), s.bc);
+			if (!s.PreserveAlpha) using (Pen bp = new Pen(Color.Black, 0)) svg.Rectangle(new Rectangle(0, 0, v.Width, v.Height), 0, 0, bp, s.bc);
 			svg.GroupOpen("");
 			foreach (Edge e in Edges)
 			{
-				Pen ep = new Pen(new SolidBrush(s.ec), e.Links);
-				svg.Line(ep, p[e.A].ToPoint(), p[e.B].ToPoint());
+				using (Pen ep = new Pen(s.ec, e.Links))
+					svg.Line(ep, p[e.A].ToPoint(), p[e.B].ToPoint());
 			}
 			svg.GroupClose();
 			if (oriented)
@@ -488,19 +488,20 @@ namespace GraphTheory
 				svg.GroupOpen("");
 				foreach (Edge e in Edges)
 				{
-					svg.Polygon(CreateArrow(p[e.A].ToPoint(), p[e.B].ToPoint(), e.Links), new Pen(Color.Black, 0), s.ec);
+					using (Pen ap = new Pen(Color.Black, 0))
+						svg.Polygon(CreateArrow(p[e.A].ToPoint(), p[e.B].ToPoint(), e.Links), ap, s.ec);
 				} svg.GroupClose();
 			}
 			svg.GroupOpen("");
 			foreach (Node n in p)
 			{
-				Pen np = new Pen(s.ec, 0);
-				svg.Circle(np, (n.Edges % 2 == 0) ? s.pc : s.oddpc, n.ToPoint(), n.Size);
+				using (Pen np = new Pen(s.ec, 0))
+					svg.Circle(np, (n.Edges % 2 == 0) ? s.pc : s.oddpc, n.ToPoint(), n.Size);
 			} svg.GroupClose();
 			if (s.EdgeTitle)
 			{
 				svg.GroupOpen("");
-				Font ef = new Font("Arial", (float)s.edgelabel, FontStyle.Regular);
+				using (Font ef = new Font("Arial", (float)s.edgelabel, FontStyle.Regular))
 				for (int i = 0; i < Edges.Count; i++)
 				{
 					string str = (s.EdgeName) ? Edges[i].Name : "" + (i + 1);
@@ -512,7 +513,7 @@ namespace GraphTheory
 			if (s.PointTitle)
 			{
 				svg.GroupOpen("");
-				Font pf = new Font("Arial", (float)s.pointlabel, FontStyle.Regular);
+				using (Font pf = new Font("Arial", (float)s.pointlabel, FontStyle.Regular))
 				for (int i = 0; i < p.Count; i++)
 				{
 					string str = (s.PointName) ? p[i].Name : "" + (i + 1);
@@ -665,11 +666,11 @@ namespace GraphTheory
 						{
 							if (oriented)
 							{
-								if (Edges[x].A == e && Edges[x].B == i) { weight = (int)Weight(x); break; }
+								if (Edges[x].A == e && Edges[x].B == i) { weight = Math.Max(1, (int)Weight(x)); break; }
 							}
 							else
 							{
-								if ((Edges[x].A == e && Edges[x].B == i) || Edges[x].B == e && Edges[x].A == i) { weight = (int)Weight(x); break; }
+								if ((Edges[x].A == e && Edges[x].B == i) || Edges[x].B == e && Edges[x].A == i) { weight = Math.Max(1, (int)Weight(x)); break; }
 							}
 						}
 
@@ -800,7 +801,7 @@ namespace GraphTheory
 		}
 		public void Relax()
 		{
-			List<Node> nodes = this.Nodes.ToList<Node>();
+			List<Node> nodes = this.Nodes.ConvertAll(n => new Node(n.X, n.Y, n.Size, n.Name));
 			for (int i = 0; i < nodes.Count; i++)
 			{
 				List<Edge> temp = GetIncidents(i);
