@@ -101,10 +101,12 @@ namespace AlveVio
             {
                 try
                 {
-                    StreamWriter str = new StreamWriter(File.Open(FileName, FileMode.Create));
-                    str.Write(data);
-                    str.Flush();
-                    str.Close();
+                    using (StreamWriter str = new StreamWriter(File.Open(FileName, FileMode.Create)))
+                    {
+                        str.Write(data);
+                        str.Flush();
+                        str.Close();
+                    }
                 }
                 catch (Exception e)
                 {

@@ -133,7 +133,7 @@ namespace AlveVio
             s += pair("font-family", f.Name);
             s += pair("fill", rgb(c));
             if (c.A != 255) s += pair("style", opacity(c.A));
-            data.Add(Tabs + pairtaginline("text", s, text));
+            data.Add(Tabs + pairtaginline("text", s, System.Security.SecurityElement.Escape(text)));
         }
         public void Polygon(List<System.Drawing.PointF> pts, System.Drawing.Pen pen, System.Drawing.Color c)
         { Polygon(pts.ToArray(), pen, c); }

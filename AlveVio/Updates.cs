@@ -53,12 +53,12 @@ namespace AlveVio
                 {
                     WebClient client = new WebClient();
                     Stream data;
-                    try { data = client.OpenRead(repo + file); } catch { return false; }
+                    try { data = client.OpenRead(repo + file); } catch { return false; } finally { client.Dispose(); }
                     StreamReader reader = new StreamReader(data, System.Text.Encoding.Unicode);
                     string r = reader.ReadToEnd();
+                    reader.Close();
                     if (r == null || r == "") return false;
                     RepositoryUrl = repo; RepositoryFile = file;
-                    reader.Close();
                     return true;
                 }
             }
@@ -84,7 +84,7 @@ namespace AlveVio
             string[] lines = s.Split('\n');
             foreach (string line in lines)
             {
-                if (line.Contains(appname))
+                if (line.Split(';')[0] == appname)
                 {
                     string[] parts = line.Split(';');
                     if (parts.Length >= 3)
@@ -154,7 +154,12 @@ namespace AlveVio
             WebClient client = new WebClient();
             string r = "";
             try { r = client.DownloadString(RepositoryUrl + RepositoryFile); }
-            catch { status = UpdateStatus.RepositoryMissing; return; }
+            catch
+            {
+                status = UpdateStatus.RepositoryMissing;
+                MessageBox.Show("Nepodarilo sa získať údaje z repozitára.", "Aktualizácia", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             string[] lines = r.Split('\n');
             client.Dispose();
             List<UpdateFile> content = new List<UpdateFile>();
@@ -177,10 +182,12 @@ namespace AlveVio
             {
                 try
                 {
-                    WebClient webget = new WebClient();
-                    s += "Downloading: " + urec.filename + " " + urec.version;
-                    webget.DownloadFile(new Uri(RepositoryUrl + urec.filename), Path.Combine(update, urec.filename));
-                    s += " OK\r\n";
+                    using (WebClient webget = new WebClient())
+                    {
+                        s += "Downloading: " + urec.filename + " " + urec.version;
+                        webget.DownloadFile(new Uri(RepositoryUrl + urec.filename), Path.Combine(update, urec.filename));
+                        s += " OK\r\n";
+                    }
                 }
                 catch (Exception e)
                 {
