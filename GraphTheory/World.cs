@@ -801,7 +801,7 @@ namespace GraphTheory
 		}
 		public void Relax()
 		{
-			List<Node> nodes = this.Nodes.ConvertAll(n => new Node(n.X, n.Y, n.Size, n.Name));
+			List<Node> nodes = this.Copy().Nodes;
 			for (int i = 0; i < nodes.Count; i++)
 			{
 				List<Edge> temp = GetIncidents(i);
